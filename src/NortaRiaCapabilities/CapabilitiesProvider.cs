@@ -37,7 +37,7 @@ namespace NationalInstruments.NortaRiaCapabilities.Internal
             string jsonFile;
             if (!_capabilitiesById.TryGetValue(productId, out jsonFile))
             {
-                throw new System.ArgumentException(string.Format("{0} is not a valid product ID", productId), nameof(productId));
+                throw new ArgumentException(string.Format("{0} is not a valid product ID", productId), nameof(productId));
             }
 
             return ReadCapabilitiesFromJson(jsonFile);
@@ -66,7 +66,7 @@ namespace NationalInstruments.NortaRiaCapabilities.Internal
                                   .ToList();
 
                 if (fullResourceNameList.Count != 1)
-                    throw new System.InvalidOperationException("There is no embedded manifest with name " + fileName);
+                    throw new InvalidOperationException("There is no embedded manifest with name " + fileName);
 
                 fullResourceName = fullResourceNameList[0];
 
@@ -74,7 +74,7 @@ namespace NationalInstruments.NortaRiaCapabilities.Internal
             }         
 
             return contractAssembly.GetManifestResourceStream(fullResourceName) 
-                      ?? throw new System.InvalidOperationException("Unable to find manifest resource at " + fullResourceName);
+                      ?? throw new InvalidOperationException("Unable to find manifest resource at " + fullResourceName);
         }
 
         private static string[] GetNamesForModelNameMapping(ulong productId, string productName)
