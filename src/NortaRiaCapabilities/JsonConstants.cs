@@ -1,5 +1,3 @@
-using System;
-
 namespace NationalInstruments.NortaRiaCapabilities.Internal
 {
     internal static class JsonConstants
