@@ -56,12 +56,12 @@ namespace NationalInstruments.NortaRiaCapabilities.Internal
 
         private static Stream GetManifestStreamForFileName(string fileName)
         {
-            Assembly contractAssembly = typeof(CapabilitiesProvider).Assembly;
+            Assembly resourceAssembly = typeof(CapabilitiesProvider).Assembly;
             string fullResourceName;
 
             if (!_resourcePathsByFileName.TryGetValue(fileName, out fullResourceName))
             {
-                List<string> fullResourceNameList = contractAssembly.GetManifestResourceNames()
+                List<string> fullResourceNameList = resourceAssembly.GetManifestResourceNames()
                                   .Where(rn => rn.EndsWith(fileName, StringComparison.OrdinalIgnoreCase))
                                   .ToList();
 
@@ -73,7 +73,7 @@ namespace NationalInstruments.NortaRiaCapabilities.Internal
                 _resourcePathsByFileName[fileName] = fullResourceName;
             }         
 
-            return contractAssembly.GetManifestResourceStream(fullResourceName) 
+            return resourceAssembly.GetManifestResourceStream(fullResourceName) 
                       ?? throw new InvalidOperationException("Unable to find manifest resource at " + fullResourceName);
         }
 
